@@ -1,0 +1,13 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Native ad types for ad loader.
+    /// <summary/>
+    public enum NativeAdType
+    {
+        /// <summary>
+        /// This is the only member, so its value is 0.
+        /// </summary>
+        CustomTemplate
+    }
+}
