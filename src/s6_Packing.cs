@@ -12,10 +12,9 @@ public class s6_Packing : MonoBehaviour {
 	   // Builds the sprite name from the stored choice, for example dryFruit 3 gives dry_fruit3; a
 	   // value of 0 from an undecorated run gives dry_fruit0.
 	   GameObject.Find("dry").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("dry").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("dry_fruit" + GameManager.Instance.dryFruit));
-	   GameObject.Find("sprinkle4").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("sprinkle4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("sprinkle_1"));	
-       GameObject.Find("sprinkle4").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("sprinkle4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("sprinkle_2"));	
-       GameObject.Find("sprinkle4").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("sprinkle4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("sprinkle_3"));	
-       // Each call replaces the previous sprite on sprinkle4, so only sprinkle_4 remains.
+	   GameObject.Find("sprinkle1").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("sprinkle1").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("sprinkle_1"));	
+       GameObject.Find("sprinkle2").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("sprinkle2").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("sprinkle_2"));	
+       GameObject.Find("sprinkle3").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("sprinkle3").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("sprinkle_3"));	
        GameObject.Find("sprinkle4").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("sprinkle4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("sprinkle_4"));	
 	 }
 		void shwBox()
