@@ -71,6 +71,7 @@ public class iTween : MonoBehaviour
 	}
 
 	bool Shakes { get { return type == "punch" || type == "shake"; } }
+	bool Local { get { return args.Contains("islocal") && (bool)args["islocal"]; } }
 
 	Vector3 Value
 	{
@@ -80,7 +81,7 @@ public class iTween : MonoBehaviour
 				return transform.localScale;
 			if (type == "rotate")
 				return transform.eulerAngles;
-			return args.Contains("islocal") && (bool)args["islocal"] ? transform.localPosition : transform.position;
+			return Local ? transform.localPosition : transform.position;
 		}
 		set
 		{
@@ -88,7 +89,7 @@ public class iTween : MonoBehaviour
 				transform.localScale = value;
 			else if (type == "rotate")
 				transform.eulerAngles = value;
-			else if (args.Contains("islocal") && (bool)args["islocal"])
+			else if (Local)
 				transform.localPosition = value;
 			else
 				transform.position = value;
