@@ -80,7 +80,6 @@ public class LevelTests : GameTest
 		Assert.True(Time.time - pressed >= 3);
 		Assert.False(Playing("mixersound"));
 		Assert.Equal("off", Shows("btn"));
-		Play.Until(() => Play.Offered("next"));
 		Play.Tap("next");
 		Assert.Equal(3, Application.loadedLevel);
 	}
