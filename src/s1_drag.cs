@@ -11,6 +11,7 @@ public class s1_drag : MonoBehaviour {
 	private Vector3 offset ;
 	public  Vector3 pos ;
 	public int sort_ord;
+	public int[] child_ord = new int[3];
 
 	public event System.Action ActionDownEvent;
 	public event System.Action ActionMoveEvent;
@@ -49,6 +50,7 @@ public class s1_drag : MonoBehaviour {
 			if(GameManager.Instance.rect2)
 				GameObject.Find ("arrw2").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 1.0f); 
 			gameObject.GetComponent<tk2dSprite> ().SortingOrder = 60;
+			child_ord [0] = gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder;
 			gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder = 61;
 		}
 		if (gameObject.transform.name == "item1") {
@@ -56,8 +58,10 @@ public class s1_drag : MonoBehaviour {
 			iTween.Pause (gameObject);
 			gameObject.GetComponent<tk2dSprite> ().SortingOrder = 60;
 			// Assumes at least three children, each with a tk2dSprite; fewer would throw here.
-			for (int i = 0; i <= 2; i++)
+			for (int i = 0; i <= 2; i++) {
+				child_ord [i] = gameObject.transform.GetChild (i).GetComponent<tk2dSprite> ().SortingOrder;
 				gameObject.transform.GetChild (i).GetComponent<tk2dSprite> ().SortingOrder = 61;
+			}
 			
 			GameObject.Find ("arrw2").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 1.0f);
 		}
@@ -298,6 +302,7 @@ public class s1_drag : MonoBehaviour {
 			GameObject.Find ("arrw2").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 0.0f); 
 			GameObject.Find ("arrw3").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 0.0f); 
 			gameObject.GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
+			gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder = child_ord [0];
 			// Reached only on a miss. After a hit this script is destroyed and no longer gets
 			// OnMouseUp.
 			gameObject.transform.position = pos ;
@@ -306,6 +311,8 @@ public class s1_drag : MonoBehaviour {
 			iTween.Resume(gameObject) ;
 			GameObject.Find ("arrw2").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 0.0f);
 			gameObject.GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
+			for (int i = 0; i <= 2; i++)
+				gameObject.transform.GetChild (i).GetComponent<tk2dSprite> ().SortingOrder = child_ord [i];
 			gameObject.transform.position = pos ;
 		}
 		if (gameObject.transform.tag=="eggs") 

@@ -10,6 +10,7 @@ public class s2_drag : MonoBehaviour
 	private Vector3 offset ;
 	public  Vector3 pos ;
 	public int sort_ord;
+	public int[] child_ord = new int[2];
 	public event System.Action ActionDownEvent;
 	public event System.Action ActionMoveEvent;
 	public event System.Action ActionUpEvent;
@@ -34,7 +35,9 @@ public class s2_drag : MonoBehaviour
 			// Body, then child 0, then child 1 are ordered 15, 16 and 17 so the bowl's layers
 			// stack correctly while it is carried.
 			gameObject.GetComponent<tk2dSprite> ().SortingOrder=15;
+			child_ord [0] = gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder;
 			gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder=16;
+			child_ord [1] = gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder;
 			gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder=17;
 				GameObject.Find ("arrw").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 1.0f); 
 				GameObject.Find ("arrw1").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 0.0f); 
@@ -85,10 +88,9 @@ public class s2_drag : MonoBehaviour
 			GameObject.Find ("arrw1").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 1.0f); 
 			GameObject.Find ("arrw").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 0.0f); 
 			gameObject.GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
-			// On a miss every layer gets the body's original order, so the layers tie at one
-			// value.
-			gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
-			gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
+			// On a miss every layer gets back the order it had before the press.
+			gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder = child_ord [0];
+			gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder = child_ord [1];
 			gameObject.transform.position = pos;
 		}
 

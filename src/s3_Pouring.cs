@@ -36,11 +36,11 @@ public class s3_Pouring : MonoBehaviour {
 	IEnumerator dec()
 	{
 		yield return new WaitForSeconds(0.5f);
-		// The height drops 2.5 per step, so 168 runs out after 68 steps and ends at -2. The pauses
+		// The height drops 2.5 per step, so 168 runs out after 68 steps and ends at 0. The pauses
 		// are at least 0.01 s but depend on the frame rate, so they take about one frame each.
 		while(GameObject.Find("mix").GetComponent<tk2dTiledSprite>().dimensions.y>0)
 		{
-		GameObject.Find("mix").GetComponent<tk2dTiledSprite>().dimensions=new Vector2(231,GameObject.Find("mix").GetComponent<tk2dTiledSprite>().dimensions.y-2.5f);
+		GameObject.Find("mix").GetComponent<tk2dTiledSprite>().dimensions=new Vector2(231,Mathf.Max(0,GameObject.Find("mix").GetComponent<tk2dTiledSprite>().dimensions.y-2.5f));
 			yield return new WaitForSeconds(0.01f);
 		}
 		GameObject.Find("liq").GetComponent<ParticleSystem>().Stop();

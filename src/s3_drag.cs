@@ -11,6 +11,7 @@ public class s3_drag : MonoBehaviour
 	private Vector3 offset ;
 	public  Vector3 pos ;
 	public int sort_ord;
+	public int[] child_ord = new int[2];
 	public event System.Action ActionDownEvent;
 	public event System.Action ActionMoveEvent;
 	public event System.Action ActionUpEvent;
@@ -34,7 +35,9 @@ public class s3_drag : MonoBehaviour
 			iTween.Pause (gameObject);
 			gameObject.GetComponent<tk2dSprite> ().SortingOrder=15;
 			// Child 0 here is a tk2dTiledSprite; a plain tk2dSprite lookup would return null.
+			child_ord [0] = gameObject.transform.GetChild (0).GetComponent<tk2dTiledSprite> ().SortingOrder;
 			gameObject.transform.GetChild (0).GetComponent<tk2dTiledSprite> ().SortingOrder=16;
+			child_ord [1] = gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder;
 			gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder=17;
 				GameObject.Find ("arrw").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 1.0f); 
 				GameObject.Find ("arrw1").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 0.0f); 
@@ -87,10 +90,9 @@ public class s3_drag : MonoBehaviour
 			GameObject.Find ("arrw").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 0.0f); 
 			GameObject.Find ("arrw1").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 1.0f); 
 			gameObject.GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
-			// On a miss all layers are restored to the body's original order, so they tie at that
-			// value.
-			gameObject.transform.GetChild (0).GetComponent<tk2dTiledSprite> ().SortingOrder = sort_ord;
-			gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
+			// On a miss all layers are restored to the orders they had before the press.
+			gameObject.transform.GetChild (0).GetComponent<tk2dTiledSprite> ().SortingOrder = child_ord [0];
+			gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder = child_ord [1];
 			gameObject.transform.position = pos;
 		}
 

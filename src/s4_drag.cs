@@ -10,6 +10,7 @@ public class s4_drag : MonoBehaviour
 	private Vector3 offset ;
 	public  Vector3 pos ;
 	public int sort_ord;
+	public int[] child_ord = new int[2];
 	public event System.Action ActionDownEvent;
 	public event System.Action ActionMoveEvent;
 	public event System.Action ActionUpEvent;
@@ -33,7 +34,9 @@ public class s4_drag : MonoBehaviour
 			iTween.Pause (gameObject);
 			gameObject.GetComponent<tk2dSprite> ().SortingOrder=15;
 			// Child 0 is drawn above child 1 while dragging, 17 over 16.
+			child_ord [0] = gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder;
 			gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder=17;
+			child_ord [1] = gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder;
 			gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder=16;
 				GameObject.Find ("arrw").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 1.0f); 
 		}
@@ -87,9 +90,10 @@ public class s4_drag : MonoBehaviour
 			iTween.Resume(gameObject) ;
 			GameObject.Find ("arrw").GetComponent<tk2dSprite> ().color = new Color (1.0f, 1.0f, 1.0f, 0.0f); 
 			gameObject.GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
-			// A miss resets only children 0 and 1. Child 2 keeps whatever order it has.
-			gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder=sort_ord;
-			gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder=sort_ord;
+			// A miss puts children 0 and 1 back to their orders before the press. Child 2 was not
+			// raised and keeps whatever order it has.
+			gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder=child_ord [0];
+			gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder=child_ord [1];
 			gameObject.transform.position = pos ;
 		}
 

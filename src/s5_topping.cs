@@ -196,21 +196,19 @@ public class s5_topping : MonoBehaviour {
 		  GameObject.Find("sprinkle2").GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
 		  GameObject.Find("sprinkle2").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("sprinkle2").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("sprinkle_2"));
 		  check4 = true;
-		  // Sprinkles 7 to 9 write sprinkle1 as well, so it ends up holding the last sprinkle
-		  // chosen.
-		  GameManager.Instance.sprinkle1=2;
+		  GameManager.Instance.sprinkle2=2;
 		  }
 		   if(num == 8){
 		  GameObject.Find("sprinkle3").GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
 		  GameObject.Find("sprinkle3").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("sprinkle3").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("sprinkle_3"));
 		  check5 = true;
-		   GameManager.Instance.sprinkle1=3;
+		   GameManager.Instance.sprinkle3=3;
 		  }
 		   if(num == 9){
 		  GameObject.Find("sprinkle4").GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
 		  GameObject.Find("sprinkle4").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("sprinkle4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("sprinkle_4"));
 		  check6 = true;
-		   GameManager.Instance.sprinkle1=4;
+		   GameManager.Instance.sprinkle4=4;
 		  }
 		}
 		void next()

@@ -14,6 +14,7 @@ public class s6_drag : MonoBehaviour
 	private Vector3 offset;
 
 	public int sort_ord;
+	public int[] child_ord = new int[8];
 
 	public Vector3 pos;
 
@@ -54,6 +55,8 @@ public class s6_drag : MonoBehaviour
 			// their stacking: child 3 is on top at 65 and children 4 to 7 share 64. GetChild
 			// throws if fewer than eight children exist.
 			gameObject.GetComponent<tk2dSprite> ().SortingOrder = 60;
+			for (int i = 0; i <= 7; i++)
+				child_ord [i] = gameObject.transform.GetChild (i).GetComponent<tk2dSprite> ().SortingOrder;
 			gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder = 61;
 			gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder = 62;
 			gameObject.transform.GetChild (2).GetComponent<tk2dSprite> ().SortingOrder = 63;
@@ -139,17 +142,16 @@ public class s6_drag : MonoBehaviour
 
 		if (transform.name == "plate") {
 			iTween.Resume(gameObject);
-			// On release, every child gets the same order, unlike the staggered values used while
-			// dragging.
+			// On release, every child gets back the order it had before the press.
 			gameObject.GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
-			gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
-			gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
-			gameObject.transform.GetChild (2).GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
-			gameObject.transform.GetChild (3).GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
-			gameObject.transform.GetChild (4).GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
-			gameObject.transform.GetChild (5).GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
-			gameObject.transform.GetChild (6).GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
-			gameObject.transform.GetChild (7).GetComponent<tk2dSprite> ().SortingOrder = sort_ord;
+			gameObject.transform.GetChild (0).GetComponent<tk2dSprite> ().SortingOrder = child_ord [0];
+			gameObject.transform.GetChild (1).GetComponent<tk2dSprite> ().SortingOrder = child_ord [1];
+			gameObject.transform.GetChild (2).GetComponent<tk2dSprite> ().SortingOrder = child_ord [2];
+			gameObject.transform.GetChild (3).GetComponent<tk2dSprite> ().SortingOrder = child_ord [3];
+			gameObject.transform.GetChild (4).GetComponent<tk2dSprite> ().SortingOrder = child_ord [4];
+			gameObject.transform.GetChild (5).GetComponent<tk2dSprite> ().SortingOrder = child_ord [5];
+			gameObject.transform.GetChild (6).GetComponent<tk2dSprite> ().SortingOrder = child_ord [6];
+			gameObject.transform.GetChild (7).GetComponent<tk2dSprite> ().SortingOrder = child_ord [7];
 			GameObject.Find ("arrw").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
 			gameObject.transform.position = pos;
 			iTween.RotateTo (GameObject.Find ("cap"),

@@ -109,11 +109,12 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void ToppingsBringTheNextButtonAndTheFruitChosenIsKept()
+	public void ToppingsBringTheNextButtonAndTheChoicesAreKept()
 	{
 		Levels.Load(5);
 		Play.Level5();
 		Assert.Equal(2, GameManager.Instance.dryFruit);
+		Assert.Equal(new[] { 1, 2, 3, 4 }, new[] { GameManager.Instance.sprinkle1, GameManager.Instance.sprinkle2, GameManager.Instance.sprinkle3, GameManager.Instance.sprinkle4 });
 		Assert.Equal("dry_fruit2", Shows("dry"));
 		Assert.Equal(1, Sprite("cream").color.a);
 		for (int sprinkle = 1; sprinkle <= 4; sprinkle++)

@@ -30,8 +30,13 @@ public class RuleTests : GameTest
 		Missed<s1_drag>("spoon", Play.IntoBowl);
 		Assert.Equal(0, Find("flour").transform.localScale.x);
 		Levels.Load(2);
+		Sprite("mix").SortingOrder = 1;
+		Sprite("rim").SortingOrder = 2;
 		Missed<s2_drag>("bowl", Outside);
 		Assert.False(Find("btn").GetComponent<tk2dButton>().enabled);
+		// The bowl's layers get back their own orders.
+		Assert.Equal(1, Sprite("mix").SortingOrder);
+		Assert.Equal(2, Sprite("rim").SortingOrder);
 		Levels.Load(3);
 		Missed<s3_drag>("bowl", Outside);
 		Levels.Load(4);

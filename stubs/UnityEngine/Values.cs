@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: its value types, attributes and the plain components (collider,
+// Stand-in for the Unity engine: its value types, Mathf, attributes and the plain components (collider,
 // sound, particles) that the scripts use. A sound or particle effect that starts is written as a
 // line on standard output.
 using System;
@@ -52,6 +52,14 @@ namespace UnityEngine
 			this.g = g;
 			this.b = b;
 			this.a = a;
+		}
+	}
+
+	public static class Mathf
+	{
+		public static float Max(float a, float b)
+		{
+			return a > b ? a : b;
 		}
 	}
 
