@@ -1,6 +1,6 @@
-// Stand-in for the Unity engine: its value types, Mathf, attributes and the plain components (collider,
-// sound, particles) that the scripts use. A sound or particle effect that starts is written as a
-// line on standard output.
+// Stand-in for the Unity engine: its value types, Mathf, attributes and the plain components
+// (collider, sound, particles) that the scripts use. A sound or particle effect that starts is
+// written as a line on standard output.
 using System;
 
 namespace UnityEngine
