@@ -6,7 +6,6 @@ using System.Collections;
 /// oven pops, door opens, pan is dragged in, door closes, timer runs, cake bakes.
 /// </summary>
 public class s4_Oven : MonoBehaviour {
-	public s4_Oven (){}
 	
 	// Use this for initialization
 	void Start () {
