@@ -19,7 +19,7 @@ public class s3_Pouring : MonoBehaviour {
 		GameObject.Find("arrw1").GetComponent<tk2dSprite>().color=new Color(1,1,1,1);
 	}
 	
-	public void mixing()
+	public void pouring()
 	{
 		iTween.RotateTo(GameObject.Find("bowl"),iTween.Hash("z",78.7f,"time",0.7f,"easetype",iTween.EaseType.easeInOutElastic,"oncomplete","showCake","oncompletetarget", this.gameObject));
 	}

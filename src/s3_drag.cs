@@ -70,7 +70,7 @@ public class s3_drag : MonoBehaviour
 							// This plays "sound", not "downsound", as the pouring cue.
 							GameObject.Find ("sound").GetComponent<AudioSource> ().Play ();
 							gameObject.transform.localPosition = new Vector3 (0.26f, -0.47f);
-							GameObject.Find ("s3_Pouring").GetComponent<s3_Pouring> ().mixing ();
+							GameObject.Find ("s3_Pouring").GetComponent<s3_Pouring> ().pouring ();
 
 						}
 					}
